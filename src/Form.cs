@@ -871,11 +871,12 @@ namespace Stopper
                 start_lbl.Text = "00:00:00";
                 end_lbl.Text = "00:00:00";
                 pause_lbl.Text = "00:00:00";
-                // Start time is shown to the second, with hours, minutes and seconds read from
-                // separate Now calls.
-                ora = DateTime.Now.Hour;
-                perc = DateTime.Now.Minute;
-                mperc = DateTime.Now.Second;
+                // Start time is shown to the second, with hours, minutes and seconds taken from
+                // one reading of the clock.
+                DateTime now = DateTime.Now;
+                ora = now.Hour;
+                perc = now.Minute;
+                mperc = now.Second;
                 // Seconds since midnight, taken from the wall clock. Example: 14:05:09 gives 9 +
                 // 5*60 + 14*3600 = 50709, which TimeSpan formats back to "14:05:09".
                 starttime =
@@ -904,7 +905,7 @@ namespace Stopper
                             using (var fs = System.IO.File.Open(workingDirectory + "\\ABC_Measurement_UserName.txt", FileMode.OpenOrCreate))
                                 using (var sw = new System.IO.StreamWriter(fs))
                                 {
-                                    FileInfo fi = new FileInfo(workingDirectory + "\\ABC_Measurement_Timer.txt");
+                                    FileInfo fi = new FileInfo(workingDirectory + "\\ABC_Measurement_UserName.txt");
                                     fi.Attributes &= ~FileAttributes.Hidden; 
                                     sw.WriteLine(textBox1.Text);
                                     sw.Flush();
@@ -1154,9 +1155,10 @@ namespace Stopper
             private void button3_Click(object sender, EventArgs e)
         {
         
-                ora = DateTime.Now.Hour;
-                perc = DateTime.Now.Minute;
-                mperc = DateTime.Now.Second;
+                DateTime now = DateTime.Now;
+                ora = now.Hour;
+                perc = now.Minute;
+                mperc = now.Second;
                 // Seconds since midnight at the moment of stopping, built the same way as
                 // starttime. This value only feeds end_lbl. The saved duration comes from the tick
                 // counter, not from endtime minus starttime.
@@ -1167,6 +1169,7 @@ namespace Stopper
                 end_start = TimeSpan.FromSeconds(endtime);
                 end_lbl.Text = end_start.ToString(@"hh\:mm\:ss");
                 timer1.Enabled = false;
+                button2.Text = "PAUSE";
                 // Stopping re-enables START so that a new entry can be timed.
                 if (!button1.Enabled)
                 {
@@ -1188,9 +1191,10 @@ namespace Stopper
                         // One line is written per finished entry, with fields in the order
                         // Category, Task, Date, Time, UserName. Form_Shown and the reload below
                         // both parse this order. Time is the elapsed time shown on the stopwatch
-                        // label, not the end time of day.
+                        // label, not the end time of day. Commas are dropped from the user name, so
+                        // that only the Task can hold extra ones.
                         sw.WriteLine(comboBox1.Text + "," + comboBox2.Text + "," + dateTime.ToString("dd\\\\MM\\\\yyy")
-                            + "," + time_lbl.Text+ "," + textBox1.Text);
+                            + "," + time_lbl.Text+ "," + textBox1.Text.Replace(",", ""));
                         sw.Flush();
                         fi.Attributes = FileAttributes.Hidden;
                     }
@@ -1253,9 +1257,10 @@ namespace Stopper
                 // Stopping the timer stops the tick count, so paused time is left out of the
                 // elapsed duration.
                 timer1.Enabled = false;
-                ora = DateTime.Now.Hour;
-                perc = DateTime.Now.Minute;
-                mperc =DateTime.Now.Second;
+                DateTime now = DateTime.Now;
+                ora = now.Hour;
+                perc = now.Minute;
+                mperc = now.Second;
                 // Seconds since midnight when the pause was pressed, built the same way as
                 // starttime. It is only displayed and is not subtracted from the duration
                 // anywhere.
@@ -1285,6 +1290,7 @@ namespace Stopper
             end_lbl.Text = "00:00:00";
             pause_lbl.Text = "00:00:00";
             timer1.Enabled = false;
+            button2.Text = "PAUSE";
             sec = 0;
             ShowTime();
             if (!button1.Enabled)

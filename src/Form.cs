@@ -855,7 +855,7 @@ namespace Stopper
             long sec = 0, counter=0;
         TimeSpan time, time_start, end_start, pause_start;
         DateTime dateTime;
-        string displayTime, workingDirectory, a;
+        string displayTime, workingDirectory, exportFolder;
         /// <summary>
         /// ora, perc and mperc hold the hour, minute and second of the last clock reading.
         /// starttime, endtime and pausetime are seconds since midnight.
@@ -1052,7 +1052,7 @@ namespace Stopper
                 // Cancelling does nothing.
                 if (result == DialogResult.OK && !string.IsNullOrWhiteSpace(fbd.SelectedPath))
                 {
-                    a = fbd.SelectedPath;
+                    exportFolder = fbd.SelectedPath;
                     Microsoft.Office.Interop.Excel.Application excel;
                     Microsoft.Office.Interop.Excel._Workbook workbook;
                     Microsoft.Office.Interop.Excel._Worksheet worksheet = null;
@@ -1102,7 +1102,7 @@ namespace Stopper
                     // The third argument of SaveAs is the workbook open password. The file name is
                     // the month name, a dot, the day, then the user name, for example "March.5
                     // jd.xlsx", placed in the chosen folder.
-                    workbook.SaveAs(a + "/" + dateTime.ToString("MMMM\\.d")+ " " + textBox1.Text + ".xlsx", Type.Missing,
+                    workbook.SaveAs(exportFolder + "/" + dateTime.ToString("MMMM\\.d")+ " " + textBox1.Text + ".xlsx", Type.Missing,
                     "<workbook-password>", Type.Missing, Type.Missing, Type.Missing,
                     Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                     

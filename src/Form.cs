@@ -1204,8 +1204,8 @@ namespace Stopper
                 using (var fs = System.IO.File.Open(workingDirectory + "\\ABC_Measurement_Timer.txt", FileMode.OpenOrCreate)) 
                 using (var sr = new StreamReader(fs))
                     { 
-                        // fi.Length here is the size at the time fi was created, before the line
-                        // above was appended.
+                        // Setting fi.Attributes above refreshed fi, so fi.Length here counts the
+                        // line just appended.
                         if (fi.Length != 0)
                         {
                             string[] columns = { "Category", "Task", "Date", "Time","UserName" };
